@@ -70,3 +70,9 @@ for (int frame = 0; Application.loadedLevelName != "LevelEnd"; frame++)
     }
 }
 Console.WriteLine("Loaded LevelEnd: LevelEnd " + PlayerPrefs.GetString("LevelEnd") + ", timeUp " + PlayerPrefs.GetInt("timeUp"));
+
+// The game's menu sends a feedback mail on iOS.
+if (Application.platform == RuntimePlatform.IPhonePlayer)
+{
+    AdNetworkID_IOS.sendFeedbackEmail("Feedback");
+}

@@ -180,4 +180,10 @@ public class GameTests
             "StartAppWrapper.init", "StartAppWrapper.loadAd", "Chartboost.cacheInterstitial Default",
             "AdMob.ShowInterstitial " + AdNetworkID_Android.AD_MOB_INTERSTITIAL_ID, "AdMob.HideBanner " + AdNetworkID_Android.AD_MOB_ID, ""), log.ToString());
     }
+
+    [Fact]
+    public void FeedbackMailReachesTheNativeCode()
+    {
+        Assert.Null(Record.Exception(() => AdNetworkID_IOS.sendFeedbackEmail("Feedback")));
+    }
 }
