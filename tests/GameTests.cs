@@ -61,7 +61,7 @@ public class GameTests
         Assert.DoesNotContain("AdMob", log.ToString());
         PlayerLoop.RunFrame(0.1f);
         Assert.Equal("LevelSelection", Application.loadedLevelName);
-        Assert.Equal(area == 1, log.ToString().Contains("AdMob.ShowInterstitial " + AdNetworkID_Android.AD_MOB_INTERSTITIAL_ID));
+        Assert.Equal(platform == RuntimePlatform.Android, log.ToString().Contains("AdMob.ShowInterstitial " + AdNetworkID_Android.AD_MOB_INTERSTITIAL_ID));
     }
 
     [Theory]
@@ -78,7 +78,7 @@ public class GameTests
         {
             Assert.Equal(i >= unlocked, missions.Buttons[i].transform.GetChild(0).gameObject.activeSelf);
         }
-        Assert.Equal(area == 1, log.ToString().Contains("AdMob.HideBanner " + AdNetworkID_Android.AD_MOB_ID));
+        Assert.Equal(platform == RuntimePlatform.Android, log.ToString().Contains("AdMob.HideBanner " + AdNetworkID_Android.AD_MOB_ID));
     }
 
     [Theory]
